@@ -1,6 +1,6 @@
 namespace DorsaZo
 {
-  using MireRia.RSeries;
+  using static MireRia.RSeries;
 
   internal static class MsgCreator
   {

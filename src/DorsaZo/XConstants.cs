@@ -2,7 +2,7 @@ namespace DorsaZo
 {
   using System.Collections.Generic;
 
-  using MireRia.RSeries;
+  using static MireRia.RSeries;
 
   public static class Constants
   {
