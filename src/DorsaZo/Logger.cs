@@ -10,6 +10,11 @@ namespace DorsaZo
 
     public static void AddLogLine(string s)
     {
+      lock (_queueLockObject)
+      {
+        _loggerQueue.Enqueue(MireRia.MyStopWatch.GetCurMs_Text() + s);
+        if (_loggerQueue.Count > _maxLoglines) _loggerQueue.Dequeue();
+      }
     }
 
     public static void ClearLogData()

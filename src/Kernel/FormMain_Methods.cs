@@ -171,6 +171,10 @@ namespace DorsaZo
 
         public void UpdateLog()
         {
+            foreach (var line in Logger.GetLogLines())
+            {
+                StatusMsg_TextBox.AppendText(line + Environment.NewLine);
+            }
         }
 
         public void GuiEnableComPort(bool isEnabled)
