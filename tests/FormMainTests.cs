@@ -276,7 +276,7 @@ namespace DorsaZo.Tests
         });
         MenuItem(s, "Hilfe", "&Über...").PerformClick();
         Assert.Contains(Constants.AppName, shown);
-        Assert.Contains("Version " + Application.ProductVersion, shown);
+        Assert.Contains("Version " + typeof(FormAboutBox).Assembly.GetName().Version, shown);
         Assert.Empty(Application.OpenForms.OfType<FormAboutBox>());
       }
     }

@@ -14,7 +14,7 @@ namespace DorsaZo
     {
       InitializeComponent();
 
-      InfoLabel.Text = Constants.AppName + Environment.NewLine + "Version " + Application.ProductVersion;
+      InfoLabel.Text = Constants.AppName + Environment.NewLine + "Version " + GetType().Assembly.GetName().Version;
       StartPosition = FormStartPosition.CenterParent;
     }
 
