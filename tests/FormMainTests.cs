@@ -76,6 +76,7 @@ namespace DorsaZo.Tests
     public void J3_AutoDetectSelectsTheDevicePortAndPassesOverPortsWithoutDevice()
     {
       var silent = new[] { new SilentPort(), new SilentPort() };
+      var later = new Rd10Device(Path.GetTempPath() + "rd10-later.txt");
       silent[0].Start("/dev/ttyACM5");
       try
       {
@@ -88,11 +89,18 @@ namespace DorsaZo.Tests
           Assert.True(s.Find<Button>("AutoDetect_Button").Enabled);
           Assert.Contains(Logger.GetLogLines(), line => line.EndsWith("AutoDetect: Found " + Rd10Session.Port));
           s.WaitForDevice();
+
+          s.Device.Stop();
+          later.Start("/dev/ttyACM7"); // plugged in after the window opened: not yet in the list
+          s.Find<Button>("AutoDetect_Button").PerformClick();
+          Assert.Equal("/dev/ttyACM7", s.Find<ComboBox>("ComPort_ComboBox").SelectedItem);
+          s.WaitFor(() => s.Text("FirmwareVersion_TextBox") == Rd10Device.FirmwareVersion.ToString());
         }
       }
       finally
       {
         foreach (var port in silent) port.Stop();
+        later.Stop();
       }
     }
 

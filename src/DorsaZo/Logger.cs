@@ -45,7 +45,7 @@ namespace DorsaZo
 
       lock (_queueLockObject)
       {
-        result = _loggerQueue.Dequeue();
+        result = _loggerQueue.Count > 0 ? _loggerQueue.Dequeue() : "";
       }
 
       return result;

@@ -556,6 +556,10 @@ namespace DorsaZo
                 {
                     continue;
                 }
+                if (!ComPort_ComboBox.Items.Contains(finder.GetPortName()))
+                {
+                    ComPort_ComboBox.Items.Add(finder.GetPortName());
+                }
                 ComPort_ComboBox.SelectedItem = finder.GetPortName();
                 Logger.AddLogLine("AutoDetect: Found " + finder.GetPortName());
                 break;
