@@ -40,7 +40,7 @@ namespace DorsaZo
         private void FormMain_Load(object sender, EventArgs e)
         {
             HideDebugOutputs();
-            Text = "DORVILIN RD10";
+            Text = Constants.AppName;
             FillComSelector();
             ResetAllToUndefined();
             GuiScaleTrackbar();
@@ -81,7 +81,7 @@ namespace DorsaZo
         private string GetPortnameFromRegistry()
         {
             var defaultPortName = "NONE";
-            var key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\DORVILIN_RD10");
+            var key = Registry.CurrentUser.OpenSubKey(Constants.RegistryKey);
             if (key == null)
             {
                 return defaultPortName;
@@ -93,7 +93,7 @@ namespace DorsaZo
 
         private void StorePortnameToRegistry(string PortName)
         {
-            var key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\DORVILIN_RD10");
+            var key = Registry.CurrentUser.CreateSubKey(Constants.RegistryKey);
             key.SetValue("ComPort", PortName);
             key.Close();
         }
@@ -185,61 +185,61 @@ namespace DorsaZo
             var receivedPackage = SerialQueue.GetReceiveMessage();
             switch (receivedPackage.MsgSnd.Id)
             {
-                case 112:
+                case MsgConstants.GET_PD_DIAG:
                     HandleDiagMessage(receivedPackage);
                     break;
-                case 113:
+                case MsgConstants.GET_PD_FWVER:
                     {
                         _deviceData._fw_Version = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateFirmwareVersion();
                     }
                     break;
-                case 114:
+                case MsgConstants.GET_PD_SERIAL:
                     {
                         _deviceData._serialNumber = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateSerialNumber();
                     }
                     break;
-                case 115:
+                case MsgConstants.GET_PD_MODEL:
                     {
                         _deviceData._modelNumber = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateModelNumber();
                     }
                     break;
-                case 161:
+                case MsgConstants.GET_PD_STORE1:
                     {
                         _deviceData._storedVal[0] = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateMemTextboxes();
                     }
                     break;
-                case 162:
+                case MsgConstants.GET_PD_STORE2:
                     {
                         _deviceData._storedVal[1] = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateMemTextboxes();
                     }
                     break;
-                case 163:
+                case MsgConstants.GET_PD_STORE3:
                     {
                         _deviceData._storedVal[2] = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateMemTextboxes();
                     }
                     break;
-                case 164:
+                case MsgConstants.GET_PD_STORE4:
                     {
                         _deviceData._storedVal[3] = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateMemTextboxes();
                     }
                     break;
-                case 165:
+                case MsgConstants.GET_PD_STORE5:
                     {
                         _deviceData._storedVal[4] = receivedPackage.MsgRec.GetValueFromDataBytes();
                         GuiUpdateMemTextboxes();
                     }
                     break;
-                case 166:
+                case MsgConstants.GET_PD_SERIES:
                     HandleSeriesMessage(receivedPackage);
                     break;
-                case 160:
+                case MsgConstants.GET_PD_RVALUE:
                     HandleRValMessage(receivedPackage);
                     break;
             }
@@ -248,31 +248,31 @@ namespace DorsaZo
         private void HandleDiagMessage(MsgPair msgPair)
         {
             GuiSetStatusIndicatorsFromByte(msgPair.MsgRec.GetDataByte2());
-            if ((msgPair.MsgRec.GetDataByte2() & 1) != 0) //PAR_CHA
+            if ((msgPair.MsgRec.GetDataByte2() & MsgConstants.STATUSBIT_PAR_CHA) != 0)
             {
                 var callback = msgPair.MsgRec.GetDataByte1();
                 Logger.AddLogLine("STATUSBIT_PAR_CHA is active. Callback is 0x" + callback.ToString("X"));
                 switch (callback)
                 {
                         //Some data for the gui changed, so get it
-                    case 32:
-                    case 38:
+                    case MsgConstants.SET_PD_RVALUE:
+                    case MsgConstants.SET_PD_SERIES:
                         MsgCreator.Add_GetSeries();
                         MsgCreator.Add_GetRValue();
                         break;
-                    case 33:
+                    case MsgConstants.CMD_PD_STORE1:
                         MsgCreator.Add_GetFromMem(0);
                         break;
-                    case 34:
+                    case MsgConstants.CMD_PD_STORE2:
                         MsgCreator.Add_GetFromMem(1);
                         break;
-                    case 35:
+                    case MsgConstants.CMD_PD_STORE3:
                         MsgCreator.Add_GetFromMem(2);
                         break;
-                    case 36:
+                    case MsgConstants.CMD_PD_STORE4:
                         MsgCreator.Add_GetFromMem(3);
                         break;
-                    case 37:
+                    case MsgConstants.CMD_PD_STORE5:
                         MsgCreator.Add_GetFromMem(4);
                         break;
                 }

@@ -23,7 +23,7 @@ namespace DorsaZo
 
         private void GuiSetStatusIndicatorsFromByte(byte cStatusByte)
         {
-            if ((cStatusByte & 8) == 0)
+            if ((cStatusByte & MsgConstants.STATUSBIT_VDD_MIN) == 0)
             {
                 GuiSetPictureBoxColor(StatusBit_VDD_MIN_PictureBox, Constants.StatusType.Green);
             }
@@ -31,7 +31,7 @@ namespace DorsaZo
             {
                 GuiSetPictureBoxColor(StatusBit_VDD_MIN_PictureBox, Constants.StatusType.Red);
             }
-            if ((cStatusByte & 4) == 0)
+            if ((cStatusByte & MsgConstants.STATUSBIT_VDD_MAX) == 0)
             {
                 GuiSetPictureBoxColor(StatusBit_VDD_MAX_PictureBox, Constants.StatusType.Green);
             }
@@ -39,7 +39,7 @@ namespace DorsaZo
             {
                 GuiSetPictureBoxColor(StatusBit_VDD_MAX_PictureBox, Constants.StatusType.Red);
             }
-            if ((cStatusByte & 2) == 0)
+            if ((cStatusByte & MsgConstants.STATUSBIT_DEV_LIV) == 0)
             {
                 GuiSetPictureBoxColor(StatusBit_DEV_LIV_PictureBox, Constants.StatusType.Green);
             }
@@ -47,7 +47,7 @@ namespace DorsaZo
             {
                 GuiSetPictureBoxColor(StatusBit_DEV_LIV_PictureBox, Constants.StatusType.Red);
             }
-            if ((cStatusByte & 1) == 0)
+            if ((cStatusByte & MsgConstants.STATUSBIT_PAR_CHA) == 0)
             {
                 GuiSetPictureBoxColor(StatusBit_PAR_CHA_PictureBox, Constants.StatusType.Green);
             }

@@ -1,23 +1,24 @@
 namespace DorsaZo
 {
+  using static MireRia.MsgConstants;
   using static MireRia.RSeries;
 
   internal static class MsgCreator
   {
     public static void Add_SetRValue(uint RValue)
     {
-      SendMessageWithData(0x20, RValue);
+      SendMessageWithData(SET_PD_RVALUE, RValue);
     }
 
     public static void Add_SaveToMem(int storeIndex)
     {
       switch (storeIndex)
       {
-        case 0: SendMessage(0x21); break;
-        case 1: SendMessage(0x22); break;
-        case 2: SendMessage(0x23); break;
-        case 3: SendMessage(0x24); break;
-        case 4: SendMessage(0x25); break;
+        case 0: SendMessage(CMD_PD_STORE1); break;
+        case 1: SendMessage(CMD_PD_STORE2); break;
+        case 2: SendMessage(CMD_PD_STORE3); break;
+        case 3: SendMessage(CMD_PD_STORE4); break;
+        case 4: SendMessage(CMD_PD_STORE5); break;
         default: return;
       }
     }
@@ -26,77 +27,77 @@ namespace DorsaZo
     {
       switch (storeIndex)
       {
-        case 0: SendMessage(0x31); break;
-        case 1: SendMessage(0x32); break;
-        case 2: SendMessage(0x33); break;
-        case 3: SendMessage(0x34); break;
-        case 4: SendMessage(0x35); break;
+        case 0: SendMessage(CMD_PD_RECALL1); break;
+        case 1: SendMessage(CMD_PD_RECALL2); break;
+        case 2: SendMessage(CMD_PD_RECALL3); break;
+        case 3: SendMessage(CMD_PD_RECALL4); break;
+        case 4: SendMessage(CMD_PD_RECALL5); break;
         default: return;
       }
     }
 
     public static void Add_SetSeries(RStep Series)
     {
-      SendMessageWithData(0x26, (uint)Series);
+      SendMessageWithData(SET_PD_SERIES, (uint)Series);
     }
 
     public static void Add_SaveStartup()
     {
-      SendMessage(0x50);
+      SendMessage(CMD_PD_SAVE);
     }
 
     public static void Add_GetDiagnosis()
     {
-      SendMessage(0x70);
+      SendMessage(GET_PD_DIAG);
     }
 
     public static void Add_GetFirmware()
     {
-      SendMessage(0x71);
+      SendMessage(GET_PD_FWVER);
     }
 
     public static void Add_GetSerial()
     {
-      SendMessage(0x72);
+      SendMessage(GET_PD_SERIAL);
     }
 
     public static void Add_GetModel()
     {
-      SendMessage(0x73);
+      SendMessage(GET_PD_MODEL);
     }
 
     public static void Add_GetRValue()
     {
-      SendMessage(0xA0);
+      SendMessage(GET_PD_RVALUE);
     }
 
     public static void Add_GetSeries()
     {
-      SendMessage(0xA6);
+      SendMessage(GET_PD_SERIES);
     }
 
     public static void Add_GetFromMem(int storeIndex)
     {
       switch (storeIndex)
       {
-        case 0: SendMessage(0xA1); break;
-        case 1: SendMessage(0xA2); break;
-        case 2: SendMessage(0xA3); break;
-        case 3: SendMessage(0xA4); break;
-        case 4: SendMessage(0xA5); break;
+        case 0: SendMessage(GET_PD_STORE1); break;
+        case 1: SendMessage(GET_PD_STORE2); break;
+        case 2: SendMessage(GET_PD_STORE3); break;
+        case 3: SendMessage(GET_PD_STORE4); break;
+        case 4: SendMessage(GET_PD_STORE5); break;
         default: return;
       }
     }
 
     private static void SendMessage(byte id)
     {
-      var msg = new MsgPair(MireRia.MsgConstants.MsgTypePcToDevice.Normal, MireRia.MsgConstants.MsgTypeDeviceToPc.Normal) { MsgSnd = { Id = id } };
+      var msg = new MsgPair(MsgTypePcToDevice.Normal, MsgTypeDeviceToPc.Normal) { MsgSnd = { Id = id } };
       SerialQueue.AddSendMessage(msg);
     }
 
     private static void SendMessageWithData(byte id, uint data)
     {
-      var msg = new MsgPair(MireRia.MsgConstants.MsgTypePcToDevice.Normal, MireRia.MsgConstants.MsgTypeDeviceToPc.Normal) { MsgSnd = { Id = id } };
+      var msg = new MsgPair(MsgTypePcToDevice.Normal, MsgTypeDeviceToPc.Normal) { MsgSnd = { Id = id } };
       msg.MsgSnd.SetDataBytesFromValue(data);
       SerialQueue.AddSendMessage(msg);
     }

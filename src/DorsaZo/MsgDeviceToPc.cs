@@ -77,7 +77,7 @@ namespace DorsaZo
 
     public bool CheckAck()
     {
-      return 0xAA == _messageBytes[MsgLength - 1];
+      return MsgConstants.MSG_ACK == _messageBytes[MsgLength - 1];
     }
     #endregion message content
 
