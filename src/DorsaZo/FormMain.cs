@@ -357,13 +357,13 @@ namespace DorsaZo
 
         private void SubmitEnteredRValue()
         {
-            uint multiplicator;
-            if (!uint.TryParse(RValue_TextBox.Text, out multiplicator))
+            uint enteredValue;
+            if (!uint.TryParse(RValue_TextBox.Text, out enteredValue))
             {
                 GuiUpdateRValue();
                 return;
             }
-            _deviceData._rVal.Value = multiplicator;
+            _deviceData._rVal.Value = enteredValue;
             GuiUpdateTrackbarValue();
             GuiUpdateRValue();
             MsgCreator.Add_SetRValue(_deviceData._rVal.Value); //set mcu value

@@ -5,8 +5,6 @@ namespace DorsaZo
 
   using MireRia;
 
-  using Parity = System.IO.Ports.Parity;
-
   internal static class MySerialPort
   {
     #region attributes
