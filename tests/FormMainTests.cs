@@ -24,7 +24,7 @@ namespace DorsaZo.Tests
     };
 
     [Fact]
-    public void J1_StartSelectsSavedPortWithGreyLampsAndDisabledControls()
+    public void StartSelectsSavedPortWithGreyLampsAndDisabledControls()
     {
       using (var s = new Rd10Session())
       {
@@ -44,7 +44,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J2_ChosenPortConnectsShowsTheDeviceAndFallsBackWhenItStops()
+    public void ChosenPortConnectsShowsTheDeviceAndFallsBackWhenItStops()
     {
       using (var s = new Rd10Session("NONE"))
       {
@@ -73,7 +73,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J3_AutoDetectSelectsTheDevicePortAndPassesOverPortsWithoutDevice()
+    public void AutoDetectSelectsTheDevicePortAndPassesOverPortsWithoutDevice()
     {
       var silent = new[] { new SilentPort(), new SilentPort() };
       var later = new Rd10Device(Path.GetTempPath() + "rd10-later.txt");
@@ -105,7 +105,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J4_StatusLampsFollowTheStatusByte()
+    public void StatusLampsFollowTheStatusByte()
     {
       using (var s = new Rd10Session())
       {
@@ -127,7 +127,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J5_ChangesAtTheDeviceShowUpWithoutAClick()
+    public void ChangesAtTheDeviceShowUpWithoutAClick()
     {
       using (var s = new Rd10Session())
       {
@@ -143,7 +143,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J6_TypedValueIsSnappedShownAndSentAndAnEmptyBoxSendsNothing()
+    public void TypedValueIsSnappedShownAndSentAndAnEmptyBoxSendsNothing()
     {
       using (var s = new Rd10Session())
       {
@@ -170,7 +170,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J7_SliderShowsTheStepAndSendsItOnMouseUp()
+    public void SliderShowsTheStepAndSendsItOnMouseUp()
     {
       using (var s = new Rd10Session())
       {
@@ -187,7 +187,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J8_StepButtonsMoveOneAndTheBigStepAndSendEach()
+    public void StepButtonsMoveOneAndTheBigStepAndSendEach()
     {
       using (var s = new Rd10Session())
       {
@@ -208,7 +208,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J9_SeriesIsSentAndReadBackWithTheSnappedValue()
+    public void SeriesIsSentAndReadBackWithTheSnappedValue()
     {
       using (var s = new Rd10Session())
       {
@@ -224,7 +224,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J10_SaveStoresAtTheDeviceAndShowsTheMemory()
+    public void SaveStoresAtTheDeviceAndShowsTheMemory()
     {
       using (var s = new Rd10Session())
       {
@@ -238,7 +238,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J11_LoadRecallsValueAndSeriesFromTheDevice()
+    public void LoadRecallsValueAndSeriesFromTheDevice()
     {
       using (var s = new Rd10Session())
       {
@@ -256,7 +256,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J12_StartupValueIsKeptForTheDevicesNextStart()
+    public void StartupValueIsKeptForTheDevicesNextStart()
     {
       using (var s = new Rd10Session())
       {
@@ -272,7 +272,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J13_AboutBoxOpensFromItsMenuAndItsButtonClosesIt()
+    public void AboutBoxOpensFromItsMenuAndItsButtonClosesIt()
     {
       using (var s = new Rd10Session("NONE"))
       {
@@ -290,7 +290,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J14_QuitAsksNeinKeepsTheWindowJaClosesIt()
+    public void QuitAsksNeinKeepsTheWindowJaClosesIt()
     {
       using (var s = new Rd10Session())
       {
@@ -314,7 +314,7 @@ namespace DorsaZo.Tests
     }
 
     [Fact]
-    public void J15_SentAndReceivedFramesReachTheDebugBox()
+    public void SentAndReceivedFramesReachTheDebugBox()
     {
       using (var s = new Rd10Session())
       {
